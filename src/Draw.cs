@@ -47,7 +47,7 @@ namespace Draw
                 return;
             }
             this.richTextBox.Clear();
-            this.richTextBox.AppendText("文件读取成功,实验室共有" + peopleName.Count + "人。" + "\r");
+            this.richTextBox.AppendText("文件读取成功,实验室共有" + peopleName.Count + "人。" + "\n");
         }
         /// <summary>
         /// 打开文件按钮
@@ -97,7 +97,7 @@ namespace Draw
                 {
 
                     
-                    richTextBox.AppendText(peopleName[selectPeares[i]] + "\r");
+                    richTextBox.AppendText(peopleName[selectPeares[i]] + "\n");
                 }
                 // A relative name, so the log goes to the current working directory, not
                 // necessarily the program folder.
