@@ -30,13 +30,15 @@ namespace Draw
             {
                 // Names are read as GB2312 text; files saved in another encoding will show garbled
                 // names.
-                StreamReader sr = new StreamReader(filePath, Encoding.GetEncoding("gb2312"));
-                String readLineStr;
-                while ((readLineStr = sr.ReadLine()) != null)
+                using (StreamReader sr = new StreamReader(filePath, Encoding.GetEncoding("gb2312")))
                 {
-                    peopleName.Add(readLineStr);
+                    String readLineStr;
+                    while ((readLineStr = sr.ReadLine()) != null)
+                    {
+                        peopleName.Add(readLineStr);
+                    }
+                    sr.Close();
                 }
-                sr.Close();
 
 
             }
@@ -105,12 +107,14 @@ namespace Draw
                 try
                 {
                     // Opened in append mode so each draw adds to earlier results.
-                    StreamWriter sw = new StreamWriter(statInfoFileName, true,Encoding.UTF8);
-                    for (int i = 0; i < selectNum; i++)
+                    using (StreamWriter sw = new StreamWriter(statInfoFileName, true,Encoding.UTF8))
                     {
-                        sw.WriteLine(peopleName[selectPeares[i]] + " " + DateTime.Now.ToShortDateString().ToString());
+                        for (int i = 0; i < selectNum; i++)
+                        {
+                            sw.WriteLine(peopleName[selectPeares[i]] + " " + DateTime.Now.ToShortDateString().ToString());
+                        }
+                        sw.Close();
                     }
-                    sw.Close();
                 }
                 catch (System.Exception ex)
                 {
