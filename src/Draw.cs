@@ -37,7 +37,6 @@ namespace Draw
                     {
                         peopleName.Add(readLineStr);
                     }
-                    sr.Close();
                 }
 
 
@@ -113,7 +112,6 @@ namespace Draw
                         {
                             sw.WriteLine(peopleName[selectPeares[i]] + " " + DateTime.Now.ToShortDateString().ToString());
                         }
-                        sw.Close();
                     }
                 }
                 catch (System.Exception ex)
