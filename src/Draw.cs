@@ -72,7 +72,7 @@ namespace Draw
         {
             richTextBox.Clear();
             
-            List<int> selectPeares = new List<int>();
+            List<int> selectedIndexes = new List<int>();
             // A failed parse sets selectNum to 0, which falls through to the error message below.
             Int32.TryParse(textBoxNum.Text, out selectNum);
 
@@ -80,7 +80,7 @@ namespace Draw
             {
                 // This ends only because the check above keeps selectNum within peopleName.Count,
                 // so enough distinct indexes always exist.
-                while (selectPeares.Count < selectNum)
+                while (selectedIndexes.Count < selectNum)
                 {
                     Random rd = new Random(unchecked((int)DateTime.Now.Ticks)); //利用时间来作为随机数种子
                     // A fresh Random is seeded from the clock on every pass, so the pause lets the
@@ -88,9 +88,9 @@ namespace Draw
                     // the same index until the clock advances.
                     Thread.Sleep(10);
                     int tempNum = rd.Next(0, peopleName.Count);
-                    if (!selectPeares.Contains(tempNum))
+                    if (!selectedIndexes.Contains(tempNum))
                     {
-                        selectPeares.Add(tempNum);
+                        selectedIndexes.Add(tempNum);
                     }
                 }
                 // Names appear in the order they were drawn.
@@ -98,7 +98,7 @@ namespace Draw
                 {
 
                     
-                    richTextBox.AppendText(peopleName[selectPeares[i]] + "\n");
+                    richTextBox.AppendText(peopleName[selectedIndexes[i]] + "\n");
                 }
                 // A relative name, so the log goes to the current working directory, not
                 // necessarily the program folder.
@@ -110,7 +110,7 @@ namespace Draw
                     {
                         for (int i = 0; i < selectNum; i++)
                         {
-                            sw.WriteLine(peopleName[selectPeares[i]] + " " + DateTime.Now.ToShortDateString().ToString());
+                            sw.WriteLine(peopleName[selectedIndexes[i]] + " " + DateTime.Now.ToShortDateString().ToString());
                         }
                     }
                 }
