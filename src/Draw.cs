@@ -110,7 +110,7 @@ namespace Draw
                     {
                         for (int i = 0; i < selectNum; i++)
                         {
-                            sw.WriteLine(peopleName[selectedIndexes[i]] + " " + DateTime.Now.ToShortDateString().ToString());
+                            sw.WriteLine(peopleName[selectedIndexes[i]] + " " + DateTime.Now.ToShortDateString());
                         }
                     }
                 }
