@@ -8,7 +8,6 @@ namespace Draw
         private System.ComponentModel.IContainer components = null;
         private System.Windows.Forms.OpenFileDialog openFileDialog;
         private System.Windows.Forms.Button btnFile;
-        private string statInfoFileName;
         private System.Windows.Forms.TextBox textBoxNum;
         private System.Windows.Forms.Label labelNUm;
         private System.Windows.Forms.Button btnDraw;
