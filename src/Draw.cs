@@ -20,7 +20,7 @@ namespace Draw
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void openFileDialog1_FileOk(object sender, CancelEventArgs e)
+        private void openFileDialog_FileOk(object sender, CancelEventArgs e)
         {
             string filePath = openFileDialog.FileName;
             // Cleared before reading, so a failed read leaves the list with only the lines read
